@@ -1,0 +1,9 @@
+public class BonusResponse
+{
+	public Reward reward;
+
+	public BonusResponse(Reward reward)
+	{
+		this.reward = reward;
+	}
+}

@@ -1,0 +1,4 @@
+public class LevelRequirements
+{
+	public int stars;
+}

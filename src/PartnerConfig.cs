@@ -1,0 +1,4 @@
+public class PartnerConfig
+{
+	public bool realMoneyPurchaseDisabled;
+}

@@ -1,0 +1,6 @@
+public class Reward
+{
+	public RewardType type;
+
+	public int amount;
+}

@@ -1,0 +1,25 @@
+/// <summary>
+/// What a skin sets up; each skin has its own.
+/// </summary>
+public abstract class Setup
+{
+	public abstract bool mergeSaveFormats { get; }
+
+	public abstract bool LegacyDeviceUniqueIdentifier { get; }
+
+	public abstract bool editorEnabled { get; }
+
+	public abstract bool levelUpdatesEnabled { get; }
+
+	public abstract string LobbyServerAddress { get; }
+
+	public abstract string LobbyServersUrl { get; }
+
+	public abstract ProgressAbstract CreateDefaultSave();
+
+	public abstract ProgressAbstract DeserializeProgress(string json);
+
+	public abstract LevelConfigAbstract DeserializeLevelConfig(string json, UnityEngine.GameObject go);
+
+	public abstract void DeserializeLevelConfig(string json, LevelConfigAbstract result);
+}
