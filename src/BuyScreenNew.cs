@@ -87,8 +87,8 @@ public class BuyScreenNew : IngamePopup
 				num2 = System.Math.Min(num2, (float)Payments.GetItemValue(item) / Payments.GetItemPriceFloat(item));
 			}
 			// The number of buttons is the smaller of ButtonMaxCount and the number of packs on
-			// sale.
-			int num3 = System.Math.Min(ButtonMaxCount, array.Length);
+			// sale, or of the positions in availableIndexes when that list is set.
+			int num3 = System.Math.Min(ButtonMaxCount, (availableIndexes != null && availableIndexes.Count > 0) ? availableIndexes.Count : array.Length);
 			int num4 = 0;
 			OfferData offerData = SpecialSaleManager.ActiveOffer();
 			PurchaseKind[] array3 = array;
