@@ -13,9 +13,12 @@ public class ShopTests : SceneTest
 	public void ShopShowsThePacksAndSendsAClickToTheStore()
 	{
 		SpecialSaleManager.activeOffer = new OfferData { originProductId = PurchaseKind.RubyPack2 };
+		BuyScreenNew shop = Popup<BuyScreenNew>();
+		UnityEngine.GameObject[] panels = { new UnityEngine.GameObject(), new UnityEngine.GameObject() };
+		shop.tabControl.panels.AddRange(panels);
 		int closed = 0;
 		BuyScreenNew.ShowPopup(TabType.Ruby, () => closed++);
-		BuyScreenNew shop = Popup<BuyScreenNew>();
+		Assert.Equal(new[] { true, false }, panels.Select(panel => panel.activeSelf));
 		List<BuyScreenButton> buttons = ShownButtons();
 		Assert.Equal(5, buttons.Count);
 		Assert.Equal(new List<string> { "550 rubies $4.99", "+9%" }, UnityEngine.Screen.Read(buttons[1].gameObject));
