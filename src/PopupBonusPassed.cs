@@ -25,11 +25,13 @@ public class PopupBonusPassed : WinLevelPopup
 			}
 			if (RewardFullTxt != null)
 			{
+				NGUITools.SetActive(RewardFullTxt.gameObject, true);
 				// The true flag requests the full reward name, and false requests the short one.
 				RewardFullTxt.text = RewardHelper.GetRewardName(new BonusResponse(reward), true);
 			}
 			if (RewardIcon != null)
 			{
+				NGUITools.SetActive(RewardIcon.gameObject, true);
 				RewardIcon.spriteName = RewardHelper.GetRewardSpriteName(reward);
 			}
 		}

@@ -56,17 +56,19 @@ public class PopupBonusStart : DifficultySelectorPopup
 			Reward reward = level.levelParameters.rewards[0];
 			if (RewardTxt != null)
 			{
-				// RewardTxt is activated explicitly because a reused instance may have hidden it
-				// for a previous level without rewards.
+				// The reward widgets are activated explicitly because a reused instance may have
+				// hidden them for a previous level without rewards.
 				NGUITools.SetActive(RewardTxt.gameObject, true);
 				RewardTxt.text = RewardHelper.GetRewardName(new BonusResponse(reward), false);
 			}
 			if (RewardFullTxt != null)
 			{
+				NGUITools.SetActive(RewardFullTxt.gameObject, true);
 				RewardFullTxt.text = RewardHelper.GetRewardName(new BonusResponse(reward), true);
 			}
 			if (RewardIcon != null)
 			{
+				NGUITools.SetActive(RewardIcon.gameObject, true);
 				RewardIcon.spriteName = RewardHelper.GetRewardSpriteName(reward);
 			}
 		}

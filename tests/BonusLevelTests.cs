@@ -35,6 +35,8 @@ public class BonusLevelTests : SceneTest
 		PopupBonusStart.ShowPopup(null, Level(GoldLevel));
 		PopupBonusStart.ShowPopup(null, Level("{ \"levelParameters\": { \"rewards\": [] } }"));
 		Assert.Empty(UnityEngine.Screen.Read(Popup<PopupBonusStart>().gameObject));
+		PopupBonusStart.ShowPopup(null, Level(GoldLevel));
+		Assert.Equal(4, UnityEngine.Screen.Read(Popup<PopupBonusStart>().gameObject).Count);
 	}
 
 	[Fact]
@@ -74,5 +76,8 @@ public class BonusLevelTests : SceneTest
 		The.gameLogicAbstract.StartLevel(Level("{}"));
 		popup.StartAnimation();
 		Assert.Empty(UnityEngine.Screen.Read(popup.gameObject));
+		The.gameLogicAbstract.StartLevel(Level(GoldLevel));
+		popup.StartAnimation();
+		Assert.Equal(3, UnityEngine.Screen.Read(popup.gameObject).Count);
 	}
 }
