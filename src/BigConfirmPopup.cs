@@ -8,6 +8,8 @@ public class BigConfirmPopup : IngamePopup
 
 	internal System.Action secondButtonAction;
 
+	private UnityEngine.Vector3 closeButtonPosition;
+
 	/// <summary>
 	/// Shows the header alone. The empty button text makes Init hide the second button.
 	/// </summary>
@@ -44,14 +46,24 @@ public class BigConfirmPopup : IngamePopup
 	{
 		Header.text = headerText;
 		// Both a label and an action are required. If either is missing, the confirm button is
-		// hidden and the close button moves to x = 0, keeping its y.
+		// hidden and the close button moves to x = 0, keeping its y. A later call with both shows the
+		// button again and puts the close button back where it was.
 		if (string.IsNullOrEmpty(secondButtonText) || secondButtonAction == null)
 		{
+			if (ConfirmButton.gameObject.activeSelf)
+			{
+				closeButtonPosition = CloseButton.transform.localPosition;
+			}
 			NGUITools.SetActiveSelf(ConfirmButton.gameObject, false);
 			CloseButton.transform.localPosition = new UnityEngine.Vector2(0f, CloseButton.transform.localPosition.y);
 		}
 		else
 		{
+			if (!ConfirmButton.gameObject.activeSelf)
+			{
+				NGUITools.SetActiveSelf(ConfirmButton.gameObject, true);
+				CloseButton.transform.localPosition = closeButtonPosition;
+			}
 			ConfirmLabel.text = secondButtonText;
 			this.secondButtonAction = secondButtonAction;
 			// EventDelegate.Set replaces earlier handlers, so a reused instance never runs the

@@ -51,6 +51,9 @@ public class DialogTests : SceneTest
 		Assert.False(popup.ConfirmButton.gameObject.activeSelf);
 		Assert.Equal(0f, popup.CloseButton.transform.localPosition.x);
 		Assert.Equal(20f, popup.CloseButton.transform.localPosition.y);
+		BigConfirmPopup.ShowPopup("header", "button", () => { });
+		Assert.True(popup.ConfirmButton.gameObject.activeSelf);
+		Assert.Equal(50f, popup.CloseButton.transform.localPosition.x);
 	}
 
 	[Fact]
