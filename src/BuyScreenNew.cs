@@ -76,37 +76,35 @@ public class BuyScreenNew : IngamePopup
 		if (GetButtonList().Count == 0)
 		{
 			buyRubyButtonList.Clear();
-			PurchaseKind[] array = The.paymentService.ListAvailableForSellRubiesPacks();
-			int num = 0;
-			float num2 = float.MaxValue;
-			PurchaseKind[] array2 = array;
-			foreach (PurchaseKind item in array2)
+			PurchaseKind[] packs = The.paymentService.ListAvailableForSellRubiesPacks();
+			int buttonCount = 0;
+			float lowestRatio = float.MaxValue;
+			foreach (PurchaseKind item in packs)
 			{
 				// This finds the lowest value-per-price ratio among all packs. For example, 100
 				// gems for 0.99 gives about 101. Buttons use it to compare each pack's value.
-				num2 = System.Math.Min(num2, (float)Payments.GetItemValue(item) / Payments.GetItemPriceFloat(item));
+				lowestRatio = System.Math.Min(lowestRatio, Payments.GetItemValue(item) / Payments.GetItemPriceFloat(item));
 			}
 			// The number of buttons is the smaller of ButtonMaxCount and the number of packs on
 			// sale, or of the positions in availableIndexes when that list is set.
-			int num3 = System.Math.Min(ButtonMaxCount, (availableIndexes != null && availableIndexes.Count > 0) ? availableIndexes.Count : array.Length);
-			int num4 = 0;
+			int maxCount = System.Math.Min(ButtonMaxCount, (availableIndexes != null && availableIndexes.Count > 0) ? availableIndexes.Count : packs.Length);
+			int purchaseIndex = 0;
 			OfferData offerData = SpecialSaleManager.ActiveOffer();
-			PurchaseKind[] array3 = array;
-			foreach (PurchaseKind currentItemType in array3)
+			foreach (PurchaseKind currentItemType in packs)
 			{
-				// num4 is the 1-based position of the pack and counts every pack, including
-				// skipped ones. num counts only the buttons created.
-				num4++;
-				if (num < num3)
+				// purchaseIndex is the 1-based position of the pack and counts every pack,
+				// including skipped ones. buttonCount counts only the buttons created.
+				purchaseIndex++;
+				if (buttonCount < maxCount)
 				{
 					// Pack positions must appear in availableIndexes in ascending order. A
-					// non-matching pack is skipped without advancing num.
-					if (availableIndexes != null && availableIndexes.Count > 0 && availableIndexes[num] != num4)
+					// non-matching pack is skipped without advancing buttonCount.
+					if (availableIndexes != null && availableIndexes.Count > 0 && availableIndexes[buttonCount] != purchaseIndex)
 					{
 						continue;
 					}
-					AddButton(currentItemType, num, num3, num4, num2, offerData);
-					num++;
+					AddButton(currentItemType, buttonCount, maxCount, purchaseIndex, lowestRatio, offerData);
+					buttonCount++;
 				}
 			}
 			// The template stays hidden so that only its clones are shown.
@@ -134,7 +132,7 @@ public class BuyScreenNew : IngamePopup
 		}
 	}
 
-	private void AddButton(PurchaseKind currentItemType, int ii, int maxCount, int purchaseIndex, float lowestRatio, OfferData offer = null)
+	private void AddButton(PurchaseKind currentItemType, int slot, int maxCount, int purchaseIndex, float lowestRatio, OfferData offer = null)
 	{
 		// Each clone is parented next to the template, so a grid on that parent lays them out.
 		BuyScreenButton component = NGUITools.AddChild(ButtonPrefab.transform.parent.gameObject, ButtonPrefab.gameObject).GetComponent<BuyScreenButton>();
@@ -146,18 +144,18 @@ public class BuyScreenNew : IngamePopup
 		// popularId is the button slot, not the pack position.
 		if ((availableIndexes == null || availableIndexes.Count == 0) && Payments.GetItemBaseValue(currentItemType) == 100)
 		{
-			popularId = ii;
+			popularId = slot;
 		}
 		component.SetOffer(offer);
 		if (makeAnimation)
 		{
 			component.SetTransparent();
 		}
-		component.Init(currentItemType, purchaseIndex, ii, lowestRatio, maxCount, popularId, additionalBadgeId, additionalBonus2Id, horizontalButtons);
+		component.Init(currentItemType, purchaseIndex, slot, lowestRatio, maxCount, popularId, additionalBadgeId, additionalBonus2Id, horizontalButtons);
 		if (grid == null)
 		{
 			// Buttons are positioned manually only when there is no grid.
-			component.SetPosition(ii, maxCount, horizontalButtons);
+			component.SetPosition(slot, maxCount, horizontalButtons);
 		}
 		component.SetAction(delegate(PurchaseKind type)
 		{
