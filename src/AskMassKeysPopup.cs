@@ -19,13 +19,13 @@ public class AskMassKeysPopup : AskMassGiftPopup
 		{
 			if (PopupExists())
 			{
-				AskMassKeysPopup achievementPopup = PrefabLibrary.GetPreloadedPopup(typeof(AskMassKeysPopup)) as AskMassKeysPopup;
-				achievementPopup.giftType = giftType;
+				AskMassKeysPopup popup = PrefabLibrary.GetPreloadedPopup(typeof(AskMassKeysPopup)) as AskMassKeysPopup;
+				popup.giftType = giftType;
 				// The preloaded instance is reused, so the friend list is reloaded for the new
 				// giftType before the animation starts.
-				achievementPopup.ReloadFriends();
-				achievementPopup.onClose = onClose;
-				achievementPopup.StartAnimation();
+				popup.ReloadFriends();
+				popup.onClose = onClose;
+				popup.StartAnimation();
 			}
 			else
 			{

@@ -31,9 +31,9 @@ public class BigConfirmPopup : IngamePopup
 	{
 		if (PopupExists())
 		{
-			BigConfirmPopup achievementPopup = PrefabLibrary.GetPreloadedPopup(typeof(BigConfirmPopup)) as BigConfirmPopup;
-			achievementPopup.Init(headerText, secondButtonText, secondButtonAction);
-			achievementPopup.StartAnimation();
+			BigConfirmPopup popup = PrefabLibrary.GetPreloadedPopup(typeof(BigConfirmPopup)) as BigConfirmPopup;
+			popup.Init(headerText, secondButtonText, secondButtonAction);
+			popup.StartAnimation();
 		}
 		else
 		{
