@@ -84,7 +84,7 @@ public class BuySpellPopup : IngamePopup
 
 	private void CheckVideoAdButton(bool onLose)
 	{
-		if (!(videoAdButton == null))
+		if (videoAdButton != null)
 		{
 			if (onLose && UnityAdManager.IsReady(VideoAdsPlace.BeforeLose))
 			{
@@ -149,8 +149,7 @@ public class BuySpellPopup : IngamePopup
 		}
 		else
 		{
-			PurchaseKind itemKind;
-			if (The.rubySetup.UseFastPurchase(spellKind, out itemKind))
+			if (The.rubySetup.UseFastPurchase(spellKind, out PurchaseKind itemKind))
 			{
 				Payments.Purchase(itemKind);
 			}
