@@ -19,7 +19,7 @@ public class PopupBonusPassed : WinLevelPopup
 			// them unassigned.
 			if (RewardTxt != null)
 			{
-				// RewardTxt is re-enabled here because the no-reward branch deactivates it.
+				// The reward widgets are re-enabled here because the no-reward branch deactivates them.
 				NGUITools.SetActive(RewardTxt.gameObject, true);
 				RewardTxt.text = RewardHelper.GetRewardName(new BonusResponse(reward), false);
 			}
